@@ -67,7 +67,7 @@ public class Angles
             {
                 a = -Math.PI + Math.Atan(A / B);
             }
-            else if ((A > 0.0) && (B < 0.0))
+            else if ((A >= 0.0) && (B < 0.0))
             {
                 a = Math.PI + Math.Atan(A / B);
             }
@@ -101,6 +101,21 @@ public class Angles
         *pitch = QuaterOfAngle((((RMatrix) Matrix).b3), (((RMatrix) Matrix).c3), Anglesdimentions.PLUSMINUS180);
         *roll = Math.Asin(-(((RMatrix) Matrix).a3));
         *yaw = QuaterOfAngle((((RMatrix) Matrix).a2), (((RMatrix) Matrix).a1), Anglesdimentions.PLUSMINUS180);
+    }
+
+    public static ValueType OmegaPhiKappa2Matrix(double omega, double phi, double kappa)
+    {
+        RMatrix matrix = new RMatrix();
+        matrix.a1 = Math.Cos(phi) * Math.Cos(kappa);
+        matrix.a2 = -Math.Cos(phi) * Math.Sin(kappa);
+        matrix.a3 = Math.Sin(phi);
+        matrix.b1 = Math.Cos(omega) * Math.Sin(kappa) + Math.Sin(omega) * Math.Sin(phi) * Math.Cos(kappa);
+        matrix.b2 = Math.Cos(omega) * Math.Cos(kappa) - Math.Sin(omega) * Math.Sin(phi) * Math.Sin(kappa);
+        matrix.b3 = -Math.Sin(omega) * Math.Cos(phi);
+        matrix.c1 = Math.Sin(omega) * Math.Sin(kappa) - Math.Cos(omega) * Math.Sin(phi) * Math.Cos(kappa);
+        matrix.c2 = Math.Sin(omega) * Math.Cos(kappa) + Math.Cos(omega) * Math.Sin(phi) * Math.Sin(kappa);
+        matrix.c3 = Math.Cos(omega) * Math.Cos(phi);
+        return matrix;
     }
 
     public enum Anglesdimentions
