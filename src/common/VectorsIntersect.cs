@@ -228,7 +228,7 @@ public partial class VectorsIntersect
                     vect2[1].Y = pol2[k + 1].Y;
                 }
                 IntersPoint = LinesIntersection(vect1, vect2);
-                if (((TpPoint)IntersPoint).X != 0 && ((TpPoint)IntersPoint).Y != 0)
+                if (((TpPoint)IntersPoint).X != 0 || ((TpPoint)IntersPoint).Y != 0)
                 {
 
                     points[count].X = ((TpPoint)IntersPoint).X;
@@ -281,6 +281,15 @@ public partial class VectorsIntersect
         if (count > 0)
         {
             
+            for (i = 1; i < count; i++)
+            {
+                if (points[i].X < points[0].X)
+                {
+                    pointbuffer = points[0];
+                    points[0] = points[i];
+                    points[i] = pointbuffer;
+                }
+            }
             finalpoints[0] = points[0];
             intersindex[0] = 1;
             alpha = 0;
@@ -290,7 +299,7 @@ public partial class VectorsIntersect
                 num1 = 0;
                 for (i = 0; i < count; i++)
                 {
-                    if (points[i].X * points[i].X + points[i].Y * points[i].Y != finalpoints[c].X * finalpoints[c].X + finalpoints[c].Y * finalpoints[c].Y && intersindex[i] != 1)
+                    if ((points[i].X != finalpoints[c].X || points[i].Y != finalpoints[c].Y) && intersindex[i] != 1)
                     {
                         d = Transform.QuaterOfAngle(points[i].X - finalpoints[c].X, points[i].Y - finalpoints[c].Y, Transform.Anglesdimentions.FROMZEROto360) - alpha;
                         if (d < 0)
@@ -308,9 +317,9 @@ public partial class VectorsIntersect
                         }
                     }
                 }
-                alpha = Transform.QuaterOfAngle(finalpoints[c].X - finalpoints[c + 1].X, finalpoints[c].Y - finalpoints[c + 1].Y, Transform.Anglesdimentions.FROMZEROto360);
                 intersindex[num1] = 1;
                 finalpoints[c + 1] = points[num1];
+                alpha = Transform.QuaterOfAngle(finalpoints[c].X - finalpoints[c + 1].X, finalpoints[c].Y - finalpoints[c + 1].Y, Transform.Anglesdimentions.FROMZEROto360);
             }
         }
         intersindex = null;

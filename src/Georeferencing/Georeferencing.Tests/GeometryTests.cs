@@ -23,6 +23,17 @@ public class GeometryTests
       return retVal;
    }
 
+   private static string[] Corners(VectorsIntersect.TpPoint[] pol1, VectorsIntersect.TpPoint[] pol2)
+   {
+      VectorsIntersect.TpPoint[] overlap = VectorsIntersect.FindPoligonsIntersect(pol1, pol2);
+      string[] retVal = new string[overlap.Length];
+      for (int i = 0; i < overlap.Length; i++)
+      {
+         retVal[i] = Math.Round(overlap[i].X, 9) + " " + Math.Round(overlap[i].Y, 9);
+      }
+      return retVal;
+   }
+
    [Fact]
    public unsafe void RotationMatrixToAngles()
    {
@@ -60,15 +71,13 @@ public class GeometryTests
    [Fact]
    public void OverlapOfTwoQuadrilaterals()
    {
+      // the corners in order round the overlap, clockwise from the leftmost
       VectorsIntersect.TpPoint[] pol1 = Quad(1, 1, 6, 1, 6, 4, 1, 4);
-      VectorsIntersect.TpPoint[] overlap = VectorsIntersect.FindPoligonsIntersect(pol1, Quad(3, 2, 8, 2, 8, 7, 3, 7));
-      string[] corners = new string[overlap.Length];
-      for (int i = 0; i < overlap.Length; i++)
-      {
-         corners[i] = Math.Round(overlap[i].X, 9) + " " + Math.Round(overlap[i].Y, 9);
-      }
-      Array.Sort(corners);
-      Assert.Equal(new[] { "3 2", "3 4", "6 2", "6 4" }, corners);
+      Assert.Equal(new[] { "3 4", "6 4", "6 2", "3 2" }, Corners(pol1, Quad(3, 2, 8, 2, 8, 7, 3, 7)));
+      Assert.Equal(new[] { "-5 -2", "-1 -2", "-1 -3", "-5 -3" }, Corners(Quad(-8, -4, -1, -4, -1, -2, -8, -2), Quad(-5, -3, 2, -3, 2, 3, -5, 3)));
+      // corners with the same distance from the origin; a crossing on the Y axis
+      Assert.Equal(new[] { "-1 -3", "-1 3", "5 3", "5 -3" }, Corners(Quad(-5, -3, 5, -3, 5, 3, -5, 3), Quad(-1, -4, 9, -4, 9, 4, -1, 4)));
+      Assert.Equal(new[] { "0 2", "4 2", "4 -1", "0 -1" }, Corners(Quad(-4, -2, 4, -2, 4, 2, -4, 2), Quad(0, -1, 8, -1, 8, 3, 0, 3)));
       Assert.Empty(VectorsIntersect.FindPoligonsIntersect(pol1, Quad(10, 10, 14, 10, 14, 14, 10, 14)));
 
       Assert.True(VectorsIntersect.InsidePolygon(pol1, Point(2, 3)));
