@@ -163,7 +163,6 @@ public partial class VectorsIntersect
     }
     public static TpPoint[] FindPoligonsIntersect(TpPoint[] pol1, TpPoint[] pol2)
     {
-        bool @true = true;
         int count = 0;
         TpPoint[] points = null;
         int i, c;
@@ -171,7 +170,6 @@ public partial class VectorsIntersect
         int k, l;
         TpPoint[] vect1;
         TpPoint[] vect2 = null;
-        vect2 = null;
         double alpha;
         int m, p;
         bool z;
@@ -240,12 +238,12 @@ public partial class VectorsIntersect
         }
         z = false;
 
-        if (findflag == @true)
+        if (findflag)
         {
             for (m = 0; m < 4; m++)
             {
                 z = InsidePolygon(pol2, pol1[m]);
-                if (z == @true)
+                if (z)
                 {
 
                     points[count].X = pol1[m].X;
@@ -264,7 +262,7 @@ public partial class VectorsIntersect
                 for (p = 0; p < 4; p++)
                 {
                     z = InsidePolygon(pol1, pol2[p]);
-                    if (z == @true)
+                    if (z)
                     {
 
                         points[count].X = pol2[p].X;
