@@ -178,8 +178,8 @@ public partial class VectorsIntersect
         finalpoints = null;
         int[] intersindex = null;
         count = 0;
-        int num1;
-        double num2, d;
+        int nextindex;
+        double minangle, d;
         bool findflag = false;
         points = new TpPoint[10];
         vect1 = new TpPoint[2];
@@ -293,8 +293,8 @@ public partial class VectorsIntersect
             alpha = 0;
             for (c = 0; c < count - 1; c++)
             {
-                num2 = 1000;
-                num1 = 0;
+                minangle = 1000;
+                nextindex = 0;
                 for (i = 0; i < count; i++)
                 {
                     if ((points[i].X != finalpoints[c].X || points[i].Y != finalpoints[c].Y) && intersindex[i] != 1)
@@ -308,15 +308,15 @@ public partial class VectorsIntersect
                         {
                             d = d - 2 * Math.PI;
                         }
-                        if (num2 > d)
+                        if (minangle > d)
                         {
-                            num2 = d;
-                            num1 = i;
+                            minangle = d;
+                            nextindex = i;
                         }
                     }
                 }
-                intersindex[num1] = 1;
-                finalpoints[c + 1] = points[num1];
+                intersindex[nextindex] = 1;
+                finalpoints[c + 1] = points[nextindex];
                 alpha = Transform.QuaterOfAngle(finalpoints[c].X - finalpoints[c + 1].X, finalpoints[c].Y - finalpoints[c + 1].Y, Transform.Anglesdimentions.FROMZEROto360);
             }
         }
