@@ -377,17 +377,9 @@ public partial class VectorsIntersect
     }
     public static double Module(double Value)
     {
-        if (Value > 0)
-        {
-            Value = Value;
-        }
-        else if (Value < 0)
+        if (Value < 0)
         {
             Value = -Value;
-        }
-        else
-        {
-            Value = Value;
         }
         double retVal = Value;
         return retVal;
