@@ -22,7 +22,7 @@ public class Angles
         {
             if ((A < 0.0) && (B == 0.0))
             {
-                a = 4.71238898038469;
+                a = 3.0 * Math.PI / 2.0;
             }
             else if ((A > 0.0) && (B == 0.0))
             {
